@@ -61,7 +61,7 @@ public class MissionSelectPage1 : MonoBehaviour {
 			
 			if(Physics.Raycast(ray, out hit))
 			{
-				for(int i=1; i<=10;i++)
+				for(int i=1; i<=totalMissions;i++)
 				{
 					// Level numbers in names are 1-based, and a tap loads only if that number is
 					// within the saved unlock count.

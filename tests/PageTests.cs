@@ -78,6 +78,8 @@ public class PageTests {
 		Assert.True(Find("lock4").GetComponent<BoxCollider>().enabled);
 		Loads("level3", "level3");
 		Loads("MenuPage", "MissionSelectPage1", "homebtn");
+		PlayerPrefs.SetInt(GameEnums.TotalUnlockedMissions, 12);
+		Loads("level12", "MissionSelectPage1", "level12");
 	}
 
 	[Fact]
