@@ -33,7 +33,7 @@ public class MissionSelectPage1 : MonoBehaviour {
 		// AllLevels needs at least 12 entries, each with a parent holding a SpriteRenderer and a
 		// BoxCollider. With 3 unlocked, entries 0 to 2 are shown with their parent's sprite and
 		// collider off. The rest are hidden with the parent's sprite and collider on.
-		for(int i=0; i<12;i++)
+		for(int i=0; i<totalMissions;i++)
 		{
 			if(i<PlayerPrefs.GetInt(GameEnums.TotalUnlockedMissions))
 			{
